@@ -151,7 +151,7 @@ namespace Sto_Move_History
             try { full_id = gridView1.GetFocusedDataRow()["full_id"].ToString(); }
             catch { return; }
 
-            FStoMoveHistory form = new FStoMoveHistory();
+            FPosMoveHistory form = new FPosMoveHistory();
             form.Conn = Conn;
             form.full_id = full_id;
             DateTime date = Convert.ToDateTime(gridView1.GetFocusedDataRow()["InvDate"]).AddDays(1);
