@@ -431,6 +431,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cell != null) cell.Selected = true;
         }
 
+        public void ClearSelection()
+        {
+            if (grid != null) grid.ClearSelection();
+        }
+
         List<DataGridViewCell> SelectedCells()
         {
             List<DataGridViewCell> cells = new List<DataGridViewCell>();

@@ -47,37 +47,51 @@ namespace PluginInterface
 
         public void ShowPrint(GridControl grid, string title) { ShowPrint(grid, title, PaperKind.A4); }
 
-        /// <summary>A print preview, not modal, of the title over the grid's shown columns and rows.</summary>
+        /// <summary>A print preview, not modal, of the title over the grid's shown columns and rows, on pages of the paper.</summary>
         public void ShowPrint(GridControl grid, string title, PaperKind paper)
         {
-            GridView view = (GridView)grid.MainView;
-            List<GridColumn> columns = view.VisibleColumns;
-            PrintDocument document = new PrintDocument();
-            document.DocumentName = title;
-            document.DefaultPageSettings.PaperSize = PaperSizes.Of(paper);
-            int next = 0;
-            document.BeginPrint += delegate { next = 0; };
-            document.PrintPage += delegate (object sender, PrintPageEventArgs e)
-            {
-                using (Font font = new Font(FontFamily.GenericSansSerif, 8))
-                using (Font bold = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold))
-                {
-                    float y = e.MarginBounds.Top, width = (float)e.MarginBounds.Width / Math.Max(1, columns.Count), line = font.GetHeight(e.Graphics) + 2;
-                    e.Graphics.DrawString(title, bold, Brushes.Black, e.MarginBounds.Left, y);
-                    y += bold.GetHeight(e.Graphics) * (title.Split('\r', '\n').Length) + line;
-                    for (int c = 0; c < columns.Count; c++)
-                        e.Graphics.DrawString(columns[c].Caption, font, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, line));
-                    y += line;
-                    for (; next < view.RowCount && y + line <= e.MarginBounds.Bottom; next++, y += line)
-                        for (int c = 0; c < columns.Count; c++)
-                            e.Graphics.DrawString(view.GetRowCellDisplayText(next, columns[c]), font, Brushes.Black, new RectangleF(e.MarginBounds.Left + c * width, y, width, line));
-                    e.HasMorePages = next < view.RowCount;
-                }
-            };
-            PrintPreviewDialog preview = new PrintPreviewDialog();
-            preview.Document = document;
+            Form preview = new Form();
             preview.Text = title;
+            preview.Size = new Size(900, 700);
+            FlowLayoutPanel pages = new FlowLayoutPanel();
+            pages.Dock = DockStyle.Fill;
+            pages.AutoScroll = true;
+            pages.BackColor = Color.Gray;
+            Size size = paper == PaperKind.Letter ? new Size(850, 1100) : new Size(827, 1169);
+            foreach (Bitmap page in Pages((GridView)grid.MainView, title, size))
+                pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+            preview.Controls.Add(pages);
             preview.Show(this);
+        }
+
+        /// <summary>Pages of the size (hundredths of an inch, drawn at 100 dpi): the title, then the column captions and rows.</summary>
+        static List<Bitmap> Pages(GridView view, string title, Size size)
+        {
+            List<GridColumn> columns = view.VisibleColumns;
+            List<Bitmap> pages = new List<Bitmap>();
+            Rectangle bounds = new Rectangle(50, 50, size.Width - 100, size.Height - 100);
+            float width = (float)bounds.Width / Math.Max(1, columns.Count);
+            int next = 0;
+            using (Font font = new Font(FontFamily.GenericSansSerif, 7))
+            using (Font bold = new Font(FontFamily.GenericSansSerif, 11, FontStyle.Bold))
+                do
+                {
+                    Bitmap page = new Bitmap(size.Width, size.Height);
+                    using (Graphics g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        float line = font.GetHeight(g) + 2, y = bounds.Top;
+                        g.DrawString(title, bold, Brushes.Black, bounds.Left, y);
+                        y += g.MeasureString(title, bold).Height + line;
+                        for (int c = 0; c < columns.Count; c++)
+                            g.DrawString(columns[c].Caption, font, Brushes.Black, new RectangleF(bounds.Left + c * width, y, width, line));
+                        for (y += line; next < view.RowCount && y + line <= bounds.Bottom; next++, y += line)
+                            for (int c = 0; c < columns.Count; c++)
+                                g.DrawString(view.GetRowCellDisplayText(next, columns[c]), font, Brushes.Black, new RectangleF(bounds.Left + c * width, y, width, line));
+                    }
+                    pages.Add(page);
+                } while (next < view.RowCount);
+            return pages;
         }
 
         /// <summary>Writes &lt;title&gt;.xlsx with the grid's shown columns and rows into the folder of the setting ExportFolder.</summary>
@@ -94,20 +108,6 @@ namespace PluginInterface
             }
             string folder = ConfigurationManager.AppSettings["ExportFolder"] ?? Environment.CurrentDirectory;
             MiniExcel.SaveAs(Path.Combine(folder, title + ".xlsx"), rows, overwriteFile: true);
-        }
-    }
-
-    static class PaperSizes
-    {
-        /// <summary>The paper's size in hundredths of an inch.</summary>
-        public static PaperSize Of(PaperKind kind)
-        {
-            switch (kind)
-            {
-                case PaperKind.Letter: return new PaperSize(kind.ToString(), 850, 1100);
-                case PaperKind.A3: return new PaperSize(kind.ToString(), 1169, 1654);
-                default: return new PaperSize(PaperKind.A4.ToString(), 827, 1169);
-            }
         }
     }
 }

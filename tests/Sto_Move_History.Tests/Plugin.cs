@@ -18,12 +18,16 @@ namespace Sto_Move_History.Tests
         public static readonly string ConnectionString = Environment.GetEnvironmentVariable("STO_TEST_DB")
             ?? "Data Source=127.0.0.1,1434;Initial Catalog=sto_move_history_test;User ID=test;Password=test;Encrypt=false";
 
-        /// <summary>Runs SQL on the test database (through the stand-in); every call starts from empty tables.</summary>
+        /// <summary>Runs SQL on the test database (through the stand-in) from empty tables.</summary>
         public static void Data(string sql)
         {
+            Sql("DELETE FROM item_move_check; DELETE FROM item_move_row; DELETE FROM item_move; DELETE FROM sto_move; DELETE FROM pos_move; " + sql);
+        }
+
+        public static void Sql(string sql)
+        {
             using (SqlConnection connection = new SqlConnection(ConnectionString))
-            using (SqlCommand command = new SqlCommand("DELETE FROM item_move_check; DELETE FROM item_move_row; DELETE FROM item_move; "
-                + "DELETE FROM sto_move; DELETE FROM pos_move; " + sql, connection))
+            using (SqlCommand command = new SqlCommand(sql, connection))
             {
                 connection.Open();
                 command.ExecuteNonQuery();
@@ -70,14 +74,14 @@ namespace Sto_Move_History.Tests
             foreach (Form form in Application.OpenForms) yield return form;
         }
 
-        /// <summary>Runs the step while a modal window opens: the window is handed to look, then closed.</summary>
-        public static void WhileModal<T>(Action step, Action<T> look) where T : Form
+        /// <summary>Runs the step while a modal window (of the type, named so where given) opens: it is handed to look, then closed.</summary>
+        public static void WhileModal<T>(Action step, Action<T> look, string typeName = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form form in OpenForms())
-                    if (form is T && form.Visible)
+                    if (form is T && form.Visible && (typeName == null || form.GetType().Name == typeName))
                     {
                         timer.Stop();
                         Application.DoEvents();

@@ -66,7 +66,12 @@ namespace Sto_Move_History
 
         void GridView1_KeyDown(object sender, KeyEventArgs e)
         {
-
+            DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
+            if (e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.Insert) && !view.IsEditing)
+            {
+                Clipboard.SetDataObject(GetSelectedCellsStringClipboard(view));
+                e.Handled = true;
+            }
         }
 
         void browser(){
