@@ -33,7 +33,6 @@ namespace DevExpress.XtraBars
         public int MaxItemId;
         public List<RepositoryItem> RepositoryItems = new List<RepositoryItem>();
 
-        public BarManager() { }
         public BarManager(IContainer container) { container.Add(this); }
 
         public void BeginInit() { initializing = true; }

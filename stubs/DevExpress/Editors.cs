@@ -19,8 +19,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButton
     {
         public ButtonPredefines Kind;
-        public EditorButton() { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind = ButtonPredefines.Glyph) { Kind = kind; }
     }
 
     public class LookUpColumnInfo

@@ -115,9 +115,7 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
-        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
-            : base(summaryType, fieldName, displayFormat, null) { }
-        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag)
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag = null)
             : base(summaryType, fieldName, displayFormat, tag) { }
     }
 }

@@ -134,6 +134,14 @@ class TdsReader(byte[] data)
                 for (int chunk; (chunk = Int32()) != 0;) text.Write(Bytes(chunk));
                 return (name, NpgsqlDbType.Text, encoding.GetString(text.ToArray()));
             }
+            case 0x63: case 0x23: // NTEXT, TEXT (sp_executesql's statement when it is longer than 4000 characters)
+            {
+                Int32();
+                Bytes(5); // collation
+                int length = Int32();
+                Encoding encoding = type == 0x63 ? Encoding.Unicode : Encoding.Latin1;
+                return length == -1 ? (name, NpgsqlDbType.Text, DBNull.Value) : (name, NpgsqlDbType.Text, encoding.GetString(Bytes(length)));
+            }
             default:
                 throw new NotSupportedException($"parameter {name}: TDS type 0x{type:X2} is not supported");
         }
