@@ -123,11 +123,14 @@ class Session(TcpClient client, string database)
             foreach (var (name, type, value) in parameters)
                 command.Parameters.Add(new NpgsqlParameter(name.TrimStart('@'), type) { Value = value });
             using NpgsqlDataReader reader = command.ExecuteReader();
+            bool rows = false;
             do
             {
-                if (reader.FieldCount > 0) Result(reader, done, w);
+                if (reader.FieldCount == 0) continue;
+                Result(reader, done, w);
+                rows = true;
             } while (reader.NextResult());
-            if (reader.FieldCount == 0) w.DoneToken(done, TdsWriter.DoneMore | TdsWriter.DoneCount, Math.Max(0, reader.RecordsAffected));
+            if (!rows) w.DoneToken(done, TdsWriter.DoneMore | TdsWriter.DoneCount, Math.Max(0, reader.RecordsAffected), 0xC3); // INSERT and the like
             return false;
         }
         catch (Exception ex) when (ex is NpgsqlException or InvalidCastException or InvalidOperationException)

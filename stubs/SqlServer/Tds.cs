@@ -178,11 +178,12 @@ class TdsWriter
     public void EnvChange(byte type, string newValue, string oldValue) =>
         Sized(0xE3, w => { w.Byte(type); w.BVarChar(newValue); w.BVarChar(oldValue); });
 
-    public void DoneToken(byte token, ushort status, long rowCount)
+    /// <summary>A done token; the client counts the rows of a command other than SELECT (0xC1) as rows affected.</summary>
+    public void DoneToken(byte token, ushort status, long rowCount, ushort command = 0xC1)
     {
         Byte(token);
         UInt16(status);
-        UInt16(0xC1); // SELECT
+        UInt16(command);
         Int64(rowCount);
     }
 
