@@ -15,12 +15,19 @@ namespace DevExpress.Utils
         public string FormatString = string.Empty;
         public FormatType FormatType;
 
-        /// <summary>Text of a value as this format shows it.</summary>
+        /// <summary>Text of a value as this format shows it; a format that does not fit the value (a date under "0") leaves its plain text.</summary>
         public string Format(object value)
         {
             if (value == null || value is DBNull) return string.Empty;
-            if (!string.IsNullOrEmpty(FormatString) && value is IFormattable)
-                return ((IFormattable)value).ToString(FormatString, null);
+            try
+            {
+                if (!string.IsNullOrEmpty(FormatString) && value is IFormattable)
+                    return ((IFormattable)value).ToString(FormatString, null);
+            }
+            catch (FormatException)
+            {
+                // the plain text below
+            }
             return Convert.ToString(value);
         }
     }

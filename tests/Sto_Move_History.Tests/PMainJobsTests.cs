@@ -60,11 +60,16 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 4: 匯出Excel on each tab writes a workbook with the grid's shown columns and rows.
-        [Fact]
-        public void ExcelExportOfEachTabWritesTheGridsColumnsAndRows()
+        static List<IDictionary<string, object>> Workbook(string folder, string title)
         {
-            Plugin.Data(StoreMoves + WarehouseMoves);
+            return MiniExcel.Query(Path.Combine(folder, title + ".xlsx"), useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
+        }
+
+        // Job 4: 匯出Excel on each tab, and the detail form's two export buttons, write a workbook with the grid's shown columns and rows.
+        [Fact]
+        public void ExcelExportOfEachTableWritesTheGridsColumnsAndRows()
+        {
+            Plugin.Data(StoreMoves + WarehouseMoves + FPosMoveHistoryJobsTests.ItemMoves);
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
@@ -74,21 +79,26 @@ namespace Sto_Move_History.Tests
                 Plugin.Handler(form, "gbAdd_ItemClick", null, null);
                 Plugin.Handler(form, "posgbtoExcel_ItemClick", null, null);
                 Plugin.Handler(form, "gbtoExcel_ItemClick", null, null);
+                FPosMoveHistory detail = FPosMoveHistoryJobsTests.OpenItem(new DateTime(2026, 2, 10));
+                Plugin.Handler(detail, "btnToExcelMoves_Click", null, null);
+                Plugin.Handler(detail, "btnToExcelMBC_Click", null, null);
             });
-            var store = MiniExcel.Query(Path.Combine(folder, "入貨現金流表.xlsx"), useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
+            Assert.Equal(new[] { "b", "c" }, Workbook(folder, "Движения").Select(r => Convert.ToString(r["Комментарий"])));
+            Assert.Equal(new[] { "Приход", "Расход", "Приход" }, Workbook(folder, "Расчет МОЦ").Select(r => Convert.ToString(r["Номер документа"])));
+            var store = Workbook(folder, "入貨現金流表");
             Assert.Equal(new[] { "S001", "S002" }, store.Select(r => Convert.ToString(r["料號"])));
             Assert.Equal(DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd"), Convert.ToString(store[0]["庫存日期"]));
             Assert.Equal(25, store[0].Count);
-            var warehouse = MiniExcel.Query(Path.Combine(folder, "出貨現金流表.xlsx"), useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
+            var warehouse = Workbook(folder, "出貨現金流表");
             Assert.Equal(new[] { "鐵釘", "螺絲" }, warehouse.Select(r => Convert.ToString(r["品名"])));
             Assert.Equal(new[] { "庫存日期", "建立日期", "異動時間", "品名", "數量", "金額", "單據類別", "廠商", "序號", "部門" }, warehouse[0].Keys);
         }
 
-        // Job 5: 列印 opens a print preview of the grid under its title with the 查詢日期 range.
+        // Job 5: 列印 opens a print preview of the grid under its title with the 查詢日期 range; so do the detail form's print buttons.
         [Fact]
         public void PrintOpensAPreviewTitledWithTheQueryDates()
         {
-            Plugin.Data(StoreMoves);
+            Plugin.Data(StoreMoves + FPosMoveHistoryJobsTests.ItemMoves);
             Plugin.OnUiThread(() =>
             {
                 PMain form = Plugin.Open(new PMain());
@@ -97,6 +107,12 @@ namespace Sto_Move_History.Tests
                 string title = "入貨現金流表\r 查詢日期：" + DateTime.Now.AddMonths(-1).ToString("yyyy-MM-dd") + "　～　" + DateTime.Now.ToString("yyyy-MM-dd");
                 Form preview = Plugin.OpenForms().Single(f => f.Text == title);
                 Assert.True(preview.Visible && !preview.Modal);
+                FPosMoveHistory detail = FPosMoveHistoryJobsTests.OpenItem(new DateTime(2026, 2, 10));
+                Plugin.Handler(detail, "btnPrintMoves_Click", null, null);
+                Plugin.Handler(detail, "btnPrintMBCFilter_Click", null, null);
+                Plugin.Pump();
+                Assert.Single(Plugin.OpenForms(), f => f.Text == "Движения(03.02.26)" && f.Visible);
+                Assert.Single(Plugin.OpenForms(), f => f.Text == "Расчет МОЦ" && f.Visible);
             });
         }
 
