@@ -214,7 +214,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     public class GridHitInfo
     {
         public bool InRow { get; internal set; }
-        public int RowHandle { get; internal set; }
     }
 }
 
@@ -457,8 +456,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(Point point)
         {
             DataGridView.HitTestInfo hit = grid.HitTest(point.X, point.Y);
-            bool inRow = hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader);
-            return new GridHitInfo { InRow = inRow, RowHandle = inRow ? hit.RowIndex : GridControl.InvalidRowHandle };
+            return new GridHitInfo { InRow = hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader) };
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

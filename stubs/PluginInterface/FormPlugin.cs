@@ -98,11 +98,12 @@ namespace PluginInterface
         public void ToExcel(string title, GridControl grid)
         {
             GridView view = (GridView)grid.MainView;
+            List<GridColumn> columns = view.VisibleColumns;
             List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
             for (int i = 0; i < view.RowCount; i++)
             {
                 Dictionary<string, object> row = new Dictionary<string, object>();
-                foreach (GridColumn column in view.VisibleColumns)
+                foreach (GridColumn column in columns)
                     row[column.Caption] = view.GetRowCellDisplayText(i, column);
                 rows.Add(row);
             }
