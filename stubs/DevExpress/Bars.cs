@@ -160,9 +160,11 @@ namespace DevExpress.XtraBars
 
         internal override List<ToolStripItem> CreateLink(LinkPersistInfo link)
         {
-            ToolStripControlHost host = new ToolStripControlHost(Edit.CreateEditor(this));
+            Control editor = Edit.CreateEditor(this);
+            editor.MinimumSize = new Size(link.Width > 0 ? link.Width : EditWidth, 0);
+            ToolStripControlHost host = new ToolStripControlHost(editor);
             host.AutoSize = false;
-            host.Width = link.Width > 0 ? link.Width : EditWidth;
+            host.Width = editor.MinimumSize.Width;
             List<ToolStripItem> items = new List<ToolStripItem> { Captioned(new ToolStripLabel()), host };
             if (Caption == string.Empty) items.RemoveAt(0);
             return items;

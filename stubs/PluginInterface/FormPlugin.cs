@@ -47,7 +47,7 @@ namespace PluginInterface
 
         public void ShowPrint(GridControl grid, string title) { ShowPrint(grid, title, PaperKind.A4); }
 
-        /// <summary>A print preview, not modal, of the title over the grid's shown columns and rows, on pages of the paper.</summary>
+        /// <summary>A print preview, not modal, of the title over the grid's shown columns and rows, on A4 pages.</summary>
         public void ShowPrint(GridControl grid, string title, PaperKind paper)
         {
             Form preview = new Form();
@@ -57,8 +57,7 @@ namespace PluginInterface
             pages.Dock = DockStyle.Fill;
             pages.AutoScroll = true;
             pages.BackColor = Color.Gray;
-            Size size = paper == PaperKind.Letter ? new Size(850, 1100) : new Size(827, 1169);
-            foreach (Bitmap page in Pages((GridView)grid.MainView, title, size))
+            foreach (Bitmap page in Pages((GridView)grid.MainView, title, new Size(827, 1169)))
                 pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
             preview.Controls.Add(pages);
             preview.Show(this);
@@ -94,21 +93,22 @@ namespace PluginInterface
             return pages;
         }
 
-        /// <summary>Writes &lt;title&gt;.xlsx with the grid's shown columns and rows into the folder of the setting ExportFolder.</summary>
+        /// <summary>Writes &lt;title&gt;.xlsx into the folder of the setting ExportFolder: a row of the grid's shown
+        /// columns' captions (which may repeat), then the rows' display texts, column by column.</summary>
         public void ToExcel(string title, GridControl grid)
         {
             GridView view = (GridView)grid.MainView;
             List<GridColumn> columns = view.VisibleColumns;
             List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
-            for (int i = 0; i < view.RowCount; i++)
+            for (int i = -1; i < view.RowCount; i++)
             {
                 Dictionary<string, object> row = new Dictionary<string, object>();
-                foreach (GridColumn column in columns)
-                    row[column.Caption] = view.GetRowCellDisplayText(i, column);
+                for (int c = 0; c < columns.Count; c++)
+                    row[c.ToString()] = i < 0 ? columns[c].Caption : view.GetRowCellDisplayText(i, columns[c]);
                 rows.Add(row);
             }
             string folder = ConfigurationManager.AppSettings["ExportFolder"] ?? Environment.CurrentDirectory;
-            MiniExcel.SaveAs(Path.Combine(folder, title + ".xlsx"), rows, overwriteFile: true);
+            MiniExcel.SaveAs(Path.Combine(folder, title + ".xlsx"), rows, printHeader: false, overwriteFile: true);
         }
     }
 }

@@ -75,72 +75,39 @@ class TdsReader(byte[] data)
         switch (type)
         {
             case 0x26: // INTN
-            {
                 Byte();
-                int length = Byte();
-                return length switch
-                {
-                    0 => (name, NpgsqlDbType.Integer, DBNull.Value),
-                    1 => (name, NpgsqlDbType.Smallint, (short)Byte()),
-                    2 => (name, NpgsqlDbType.Smallint, (short)UInt16()),
-                    4 => (name, NpgsqlDbType.Integer, Int32()),
-                    _ => (name, NpgsqlDbType.Bigint, (long)UInt64()),
-                };
-            }
+                return Byte() == 0 ? (name, NpgsqlDbType.Integer, DBNull.Value) : (name, NpgsqlDbType.Integer, Int32());
             case 0x68: // BITN
                 Byte();
                 return Byte() == 0 ? (name, NpgsqlDbType.Boolean, DBNull.Value) : (name, NpgsqlDbType.Boolean, Byte() != 0);
             case 0x6F: // DATETIMN
             {
                 Byte();
-                int length = Byte();
-                if (length == 0) return (name, NpgsqlDbType.Timestamp, DBNull.Value);
-                if (length == 4) return (name, NpgsqlDbType.Timestamp, new DateTime(1900, 1, 1).AddDays(UInt16()).AddMinutes(UInt16()));
+                if (Byte() == 0) return (name, NpgsqlDbType.Timestamp, DBNull.Value);
                 int days = Int32();
                 uint ticks = (uint)Int32();
                 return (name, NpgsqlDbType.Timestamp, new DateTime(1900, 1, 1).AddDays(days).AddMilliseconds(Math.Round(ticks * 10 / 3.0)));
             }
-            case 0x6D: // FLTN
-            {
-                Byte();
-                int length = Byte();
-                if (length == 0) return (name, NpgsqlDbType.Double, DBNull.Value);
-                return (name, NpgsqlDbType.Double, length == 4 ? BitConverter.ToSingle(Bytes(4)) : BitConverter.ToDouble(Bytes(8)));
-            }
-            case 0x6A: case 0x6C: // DECIMALN, NUMERICN
-            {
-                Byte();
-                Byte();
-                int scale = Byte();
-                int length = Byte();
-                if (length == 0) return (name, NpgsqlDbType.Numeric, DBNull.Value);
-                bool positive = Byte() == 1;
-                byte[] magnitude = Bytes(length - 1);
-                decimal value = (decimal)new System.Numerics.BigInteger(magnitude, isUnsigned: true) / (decimal)Math.Pow(10, scale);
-                return (name, NpgsqlDbType.Numeric, positive ? value : -value);
-            }
-            case 0xE7: case 0xA7: case 0xEF: case 0xAF: // NVARCHAR, VARCHAR, NCHAR, CHAR
+            case 0xE7: // NVARCHAR
             {
                 ushort max = UInt16();
                 Bytes(5); // collation
-                Encoding encoding = type is 0xE7 or 0xEF ? Encoding.Unicode : Encoding.Latin1;
                 if (max != 0xFFFF)
                 {
                     ushort length = UInt16();
-                    return length == 0xFFFF ? (name, NpgsqlDbType.Text, DBNull.Value) : (name, NpgsqlDbType.Text, encoding.GetString(Bytes(length)));
+                    return length == 0xFFFF ? (name, NpgsqlDbType.Text, DBNull.Value) : (name, NpgsqlDbType.Text, Encoding.Unicode.GetString(Bytes(length)));
                 }
                 if (UInt64() == ulong.MaxValue) return (name, NpgsqlDbType.Text, DBNull.Value);
                 MemoryStream text = new MemoryStream();
                 for (int chunk; (chunk = Int32()) != 0;) text.Write(Bytes(chunk));
-                return (name, NpgsqlDbType.Text, encoding.GetString(text.ToArray()));
+                return (name, NpgsqlDbType.Text, Encoding.Unicode.GetString(text.ToArray()));
             }
-            case 0x63: case 0x23: // NTEXT, TEXT (sp_executesql's statement when it is longer than 4000 characters)
+            case 0x63: // NTEXT (sp_executesql's statement when it is longer than 4000 characters)
             {
                 Int32();
                 Bytes(5); // collation
                 int length = Int32();
-                Encoding encoding = type == 0x63 ? Encoding.Unicode : Encoding.Latin1;
-                return length == -1 ? (name, NpgsqlDbType.Text, DBNull.Value) : (name, NpgsqlDbType.Text, encoding.GetString(Bytes(length)));
+                return length == -1 ? (name, NpgsqlDbType.Text, DBNull.Value) : (name, NpgsqlDbType.Text, Encoding.Unicode.GetString(Bytes(length)));
             }
             default:
                 throw new NotSupportedException($"parameter {name}: TDS type 0x{type:X2} is not supported");

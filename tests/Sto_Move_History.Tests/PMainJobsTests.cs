@@ -60,16 +60,26 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        static List<IDictionary<string, object>> Workbook(string folder, string title)
+        /// <summary>The workbook's rows as texts, the captions first.</summary>
+        static List<List<string>> Workbook(string folder, string title)
         {
-            return MiniExcel.Query(Path.Combine(folder, title + ".xlsx"), useHeaderRow: true).Cast<IDictionary<string, object>>().ToList();
+            return MiniExcel.Query(Path.Combine(folder, title + ".xlsx")).Cast<IDictionary<string, object>>()
+                .Select(row => row.Values.Select(Convert.ToString).ToList()).ToList();
+        }
+
+        /// <summary>The values of the column with the caption, below it.</summary>
+        static List<string> Values(List<List<string>> sheet, string caption)
+        {
+            int column = sheet[0].IndexOf(caption);
+            return sheet.Skip(1).Select(row => row[column]).ToList();
         }
 
         // Job 4: 匯出Excel on each tab, and the detail form's two export buttons, write a workbook with the grid's shown columns and rows.
         [Fact]
         public void ExcelExportOfEachTableWritesTheGridsColumnsAndRows()
         {
-            Plugin.Data(StoreMoves + WarehouseMoves + FPosMoveHistoryJobsTests.ItemMoves);
+            Plugin.Data(StoreMoves + WarehouseMoves + FPosMoveHistoryJobsTests.ItemMoves
+                + "UPDATE item_move SET start_cost = 7, cost_difference = 8, eld_stock_qty = 9 WHERE doc_task_key = 1;");
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
             Environment.CurrentDirectory = folder;
@@ -83,15 +93,18 @@ namespace Sto_Move_History.Tests
                 Plugin.Handler(detail, "btnToExcelMoves_Click", null, null);
                 Plugin.Handler(detail, "btnToExcelMBC_Click", null, null);
             });
-            Assert.Equal(new[] { "b", "c" }, Workbook(folder, "Движения").Select(r => Convert.ToString(r["Комментарий"])));
-            Assert.Equal(new[] { "Приход", "Расход", "Приход" }, Workbook(folder, "Расчет МОЦ").Select(r => Convert.ToString(r["Номер документа"])));
+            Assert.Equal(new[] { "b", "c" }, Values(Workbook(folder, "Движения"), "Комментарий"));
+            var cost = Workbook(folder, "Расчет МОЦ");
+            Assert.Equal(new[] { "Приход", "Расход", "Приход" }, Values(cost, "Номер документа"));
+            Assert.Equal(17, cost[0].Count);
+            Assert.Equal(new[] { "5.000", "7.000", "8", "9" }, Enumerable.Range(0, 17).Where(c => cost[0][c] == "На складе учтено").Select(c => cost[1][c]));
             var store = Workbook(folder, "入貨現金流表");
-            Assert.Equal(new[] { "S001", "S002" }, store.Select(r => Convert.ToString(r["料號"])));
-            Assert.Equal(DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd"), Convert.ToString(store[0]["庫存日期"]));
+            Assert.Equal(new[] { "S001", "S002" }, Values(store, "料號"));
+            Assert.Equal(DateTime.Today.AddDays(-40).ToString("yyyy-MM-dd"), Values(store, "庫存日期")[0]);
             Assert.Equal(25, store[0].Count);
             var warehouse = Workbook(folder, "出貨現金流表");
-            Assert.Equal(new[] { "鐵釘", "螺絲" }, warehouse.Select(r => Convert.ToString(r["品名"])));
-            Assert.Equal(new[] { "庫存日期", "建立日期", "異動時間", "品名", "數量", "金額", "單據類別", "廠商", "序號", "部門" }, warehouse[0].Keys);
+            Assert.Equal(new[] { "鐵釘", "螺絲" }, Values(warehouse, "品名"));
+            Assert.Equal(new[] { "庫存日期", "建立日期", "異動時間", "品名", "數量", "金額", "單據類別", "廠商", "序號", "部門" }, warehouse[0]);
         }
 
         // Job 5: 列印 opens a print preview of the grid under its title with the 查詢日期 range; so do the detail form's print buttons.

@@ -22,6 +22,9 @@ namespace Sto_Move_History.Tests
                     var texts = Plugin.Texts(Plugin.Field<XtraTabPage>(form, page));
                     foreach (string shown in new[] { monthBack, today, "已憑證", "中文版", "天數", "30", "查詢", "匯出Excel", "列印" })
                         Assert.Contains(shown, texts);
+                    Control days = Plugin.Editor(Plugin.Field<XtraTabPage>(form, page), "天數");
+                    Assert.Equal("30", days.Text);
+                    Assert.True(days.Width >= 50 && days.Right <= days.Parent.ClientSize.Width, days.Bounds + " in " + days.Parent.ClientSize);
                 }
                 Assert.Same(Plugin.Field<XtraTabPage>(form, "xtraTabPage2"), Plugin.Field<XtraTabControl>(form, "xtraTabControl1").SelectedTabPage);
                 Assert.Equal(30, Plugin.Field<BarEditItem>(form, "posreBarRequire").EditValue);

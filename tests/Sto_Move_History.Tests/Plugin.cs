@@ -113,6 +113,20 @@ namespace Sto_Move_History.Tests
             }
         }
 
+        /// <summary>The editor that a tool strip under the control shows after the caption.</summary>
+        public static Control Editor(Control parent, string caption)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ToolStrip strip = control as ToolStrip;
+                for (int i = 0; strip != null && i < strip.Items.Count - 1; i++)
+                    if (strip.Items[i].Text == caption) return ((ToolStripControlHost)strip.Items[i + 1]).Control;
+                Control editor = Editor(control, caption);
+                if (editor != null) return editor;
+            }
+            return null;
+        }
+
         /// <summary>The texts that the user sees in the controls and tool strips under the control.</summary>
         public static List<string> Texts(Control parent)
         {

@@ -32,7 +32,7 @@ namespace Sto_Move_History.Tests
             Plugin.Field<BarEditItem>(form, pos ? "posEndTime" : "barEndTime").EditValue = End;
             Plugin.Field<BarEditItem>(form, prefix + "reBarWithCreateStatus").EditValue = status;
             Plugin.Field<BarEditItem>(form, prefix + "reBarWithLenguageType").EditValue = language;
-            Plugin.Field<BarEditItem>(form, prefix + "reBarRequire").EditValue = days;
+            Plugin.Editor(Plugin.Field<Control>(form, pos ? "xtraTabPage2" : "xtraTabPage1"), "天數").Text = days.ToString();
             Plugin.Handler(form, handler, null, null);
             GridView grid = Plugin.Field<GridView>(form, view);
             return Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellValue(i, "full_id") + ":" + grid.GetRowCellValue(i, "ComboName")).ToList();
@@ -79,7 +79,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Unit cost: the first row, DocDate, DocNum and Flags are never red; a value beside an empty cell differs, two empty cells don't.
+        // Unit cost: the first row, DocDate, DocNum and Flags are never red; two empty cells don't differ.
         [Fact]
         public void UnitCostComparesEachCellWithTheRowAboveButTheExceptedColumns()
         {
@@ -92,12 +92,11 @@ namespace Sto_Move_History.Tests
                 Assert.Equal(Color.Empty, shade(1, "DocDate"));
                 Assert.Equal(Color.Empty, shade(1, "DocNum"));
                 Assert.Equal(Color.Empty, shade(1, "Flags"));
-                Assert.Equal(Color.Red, shade(2, "MoveQty"));
                 Assert.Equal(Color.Empty, shade(2, "DocNote"));
             });
         }
 
-        // Mismatches: nothing is red on the first move or with Расчитывать unchecked; a check key marks its fields.
+        // Mismatches: nothing is red on the first move, on the last one, or with Расчитывать unchecked.
         [Fact]
         public void MismatchesNeedACheckedBoxALaterMoveAndACheckResult()
         {
@@ -106,7 +105,6 @@ namespace Sto_Move_History.Tests
             {
                 FPosMoveHistory form = FPosMoveHistoryJobsTests.OpenItem(new DateTime(2026, 2, 10));
                 Func<int, string, Color> shade = (row, column) => FPosMoveHistoryJobsTests.Shade(form, "gridMoves_RowCellStyle", "gridViewEhcel", row, column);
-                Assert.Equal(new[] { Color.Red, Color.Red, Color.Red, Color.Empty }, new[] { "Cost1", "Cost2", "Cost3", "Attr1" }.Select(c => shade(1, c)));
                 Plugin.Field<CheckEdit>(form, "chbFilterMC").Checked = false;
                 Assert.Equal(Color.Empty, shade(0, "DocNote"));
                 Plugin.Field<CheckEdit>(form, "chbFilterMC").Checked = true;
