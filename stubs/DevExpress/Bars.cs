@@ -160,11 +160,12 @@ namespace DevExpress.XtraBars
 
         internal override List<ToolStripItem> CreateLink(LinkPersistInfo link)
         {
+            int width = link.Width > 0 ? link.Width : EditWidth;
             Control editor = Edit.CreateEditor(this);
-            editor.MinimumSize = new Size(link.Width > 0 ? link.Width : EditWidth, 0);
+            editor.MinimumSize = new Size(width, 0); // Mono's host otherwise sizes a text box to its own preferred width
             ToolStripControlHost host = new ToolStripControlHost(editor);
             host.AutoSize = false;
-            host.Width = editor.MinimumSize.Width;
+            host.Width = width;
             List<ToolStripItem> items = new List<ToolStripItem> { Captioned(new ToolStripLabel()), host };
             if (Caption == string.Empty) items.RemoveAt(0);
             return items;
