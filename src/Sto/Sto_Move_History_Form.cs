@@ -1559,6 +1559,7 @@ namespace Sto_Move_History
             catch (SqlException ex)
             {
                 MessageBox.Show(@"Ошибка:" + ex.Message);
+                da.Dispose();
                 return;
             }
             da.SelectCommand.Parameters.Clear();

@@ -535,7 +535,7 @@ namespace Sto_Move_History
             this.Dep_name.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
             this.Dep_name.Name = "Dep_name";
             this.Dep_name.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "Inv_Date", "筆數：{0}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "InvDate", "筆數：{0}")});
             this.Dep_name.Visible = true;
             this.Dep_name.VisibleIndex = 0;
             this.Dep_name.Width = 90;
