@@ -16,7 +16,7 @@ namespace Sto_Move_History
         DataSet ds = new DataSet();
 
         string TABLE = "Sto_Move_History";
-        string PROCEDURE = "sp_select_Sto_Move_History_grp_id";
+        string POS_TABLE = "sp_select_Sto_Move_History_grp_id";
 
         public PMain()
         {
@@ -254,12 +254,12 @@ namespace Sto_Move_History
                 DBRes.AddParam(new SqlParameter("@IsEnglish", SqlDbType.Bit)).Value = true;
             }
             DBRes.AddParam(new SqlParameter("@Require", SqlDbType.Int)).Value = posreBarRequire.EditValue;
-            DBRes.Fill(ds, "sp_select_Pos_Move_History", PROCEDURE, CommandType.StoredProcedure);
+            DBRes.Fill(ds, "sp_select_Pos_Move_History", POS_TABLE, CommandType.StoredProcedure);
         }
 
         void posLoadDataOK()
         {
-            posGridControl1.DataSource = ds.Tables[PROCEDURE];
+            posGridControl1.DataSource = ds.Tables[POS_TABLE];
         }
     }
 }

@@ -1675,7 +1675,7 @@ namespace Sto_Move_History
                 int rowHandle = view.GetSelectedRows()[rIndex];
                 foreach (GridColumn col in view.GetSelectedCells(rowHandle))
                 {
-                    cellText = (string)(rowText != string.Empty ? _CELLSEPARATOR : string.Empty) + (string)view.GetRowCellDisplayText(rowHandle, col);
+                    cellText = (rowText != string.Empty ? _CELLSEPARATOR : string.Empty) + view.GetRowCellDisplayText(rowHandle, col);
                     rowText += cellText;
                 }
                 result += (result != string.Empty ? _ROWSEPARATOR : string.Empty) + rowText;
