@@ -44,7 +44,7 @@ namespace Sto_Move_History.Tests
             return appearance.BackColor;
         }
 
-        // Job 8: the item's moves are listed, the last one on or before TargetDate is focused with its document
+        // The item's moves are listed, the last one on or before TargetDate is focused with its document
         // rows, begin-cost rows and check keys; focusing another move reloads them.
         [Fact]
         public void ShowsTheMovesAndTheFocusedMovesDocumentRows()
@@ -64,7 +64,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 9: the unit cost calculation lists the moves; a cell that differs from the one above is red.
+        // The unit cost calculation lists the moves; a cell that differs from the one above is red.
         [Fact]
         public void UnitCostCellsThatDifferFromTheRowAboveAreRed()
         {
@@ -78,7 +78,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 10: with Расчитывать checked and a later move focused, rows failing their check and the fields of the check keys are red.
+        // With Расчитывать checked and a later move focused, rows failing their check and the fields of the check keys are red.
         [Fact]
         public void MismatchesOfTheFocusedMoveAreRed()
         {
@@ -92,7 +92,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 11: Отфильтрованные движения shows only the document rows with Flags; Все движения shows all again.
+        // Отфильтрованные движения shows only the document rows with Flags; Все движения shows all again.
         [Fact]
         public void FilteredMovesShowOnlyRowsWithFlags()
         {
@@ -108,7 +108,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 12: opened by the host with an item code, the form answers {0} and shows that item's moves.
+        // Opened by the host with an item code, the form answers {0} and shows that item's moves.
         [Fact]
         public void OpenedWithAnItemCodeShowsThatItemsMoves()
         {

@@ -26,7 +26,7 @@ namespace Sto_Move_History.Tests
             return Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
         }
 
-        // Job 2: 查詢 on the store tab shows the store moves, with the footer sums.
+        // 查詢 on the store tab shows the store moves, with the footer sums.
         [Fact]
         public void StoreQueryShowsTheStoreMovesWithFooterSums()
         {
@@ -44,7 +44,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 3: 查詢 on the warehouse tab shows the warehouse moves in gridControl1.
+        // 查詢 on the warehouse tab shows the warehouse moves in gridControl1.
         [Fact]
         public void WarehouseQueryShowsTheWarehouseMoves()
         {
@@ -74,7 +74,7 @@ namespace Sto_Move_History.Tests
             return sheet.Skip(1).Select(row => row[column]).ToList();
         }
 
-        // Job 4: 匯出Excel on each tab, and the detail form's two export buttons, write a workbook with the grid's shown columns and rows.
+        // 匯出Excel on each tab, and the detail form's two export buttons, write a workbook with the grid's shown columns and rows.
         [Fact]
         public void ExcelExportOfEachTableWritesTheGridsColumnsAndRows()
         {
@@ -107,7 +107,7 @@ namespace Sto_Move_History.Tests
             Assert.Equal(new[] { "庫存日期", "建立日期", "異動時間", "品名", "數量", "金額", "單據類別", "廠商", "序號", "部門" }, warehouse[0]);
         }
 
-        // Job 5: 列印 opens a print preview of the grid under its title with the 查詢日期 range; so do the detail form's print buttons.
+        // 列印 opens a print preview of the grid under its title with the 查詢日期 range; so do the detail form's print buttons.
         [Fact]
         public void PrintOpensAPreviewTitledWithTheQueryDates()
         {
@@ -129,7 +129,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 6: Ctrl+C in the report's grid puts the selected cells on the clipboard.
+        // Ctrl+C in the report's grid puts the selected cells on the clipboard.
         [Fact]
         public void CtrlCCopiesTheSelectedCells()
         {
@@ -147,7 +147,7 @@ namespace Sto_Move_History.Tests
             });
         }
 
-        // Job 7: a double-click on a data row opens the movement detail for the row's item, targeted at the day after its stock date.
+        // A double-click on a data row opens the movement detail for the row's item, targeted at the day after its stock date.
         [Fact]
         public void DoubleClickOnARowOpensTheItemsMovementDetail()
         {

@@ -8,7 +8,7 @@ namespace Sto_Move_History.Tests
 {
     public class PMainTests
     {
-        // Job 1: the report opens with its defaults in both bars and the store tab selected.
+        // The report opens with its defaults in both bars and the store tab selected.
         [Fact]
         public void OpensWithDefaultsInItsBarsAndTheStoreTabSelected()
         {
